@@ -1,0 +1,46 @@
+using UnityEngine;
+
+public class Bullet : MonoBehaviour {
+
+	public Transform destination;
+	public float speed = 10f;
+
+    private void Update()
+    {
+		if (destination == null)
+		{
+				Destroy(gameObject);
+
+				return;
+		}
+		
+		float step = Time.deltaTime * speed;
+		
+		transform.position = Vector3.MoveTowards(transform.position, destination.position, step);
+
+		// MoveTowards returns the exact target position once the step covers the remaining gap, so
+		// equality marks arrival.
+		if (transform.position.Equals(destination.transform.position))
+		{
+			araba hp;
+			
+			 hp = destination.GetComponent<araba>();
+
+			 // Each hit removes 2 health, so a car starting at 8 falls on the fourth hit.
+			 hp.health = hp.health - 2;
+			 if (hp.health <= 0)
+			 {
+			 	hp.onDeath();
+			 	Spawn.kill++;
+			 }
+		}
+		
+		
+	  Destroy(gameObject);
+      
+    }
+	public void setDestination(Transform v)
+	{
+		destination = v;
+	}
+}
