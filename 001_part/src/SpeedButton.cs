@@ -3,6 +3,8 @@ using UnityEngine;
 [System.Serializable]
 public partial class SpeedButton : MonoBehaviour {
 
+public float hizdegeri;
+
 public void Start () {
 }
 

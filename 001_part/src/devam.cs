@@ -3,6 +3,9 @@ using UnityEngine;
 [System.Serializable]
 public partial class devam : MonoBehaviour {
 
+public GameObject a;
+public GameObject cikis;
+
 public void Start () {
 }
 

@@ -3,6 +3,8 @@ using UnityEngine;
 [System.Serializable]
 public partial class kamerasec : MonoBehaviour {
 
+public int click;
+
 public void Start () {
 // The camera starts off; each release toggles it.
 camera.enabled=false;

@@ -3,6 +3,8 @@ using UnityEngine;
 [System.Serializable]
 public partial class kamerasec2 : MonoBehaviour {
 
+public Camera cam1;
+
 public void Start () {
 }
 

@@ -3,6 +3,9 @@ using UnityEngine;
 [System.Serializable]
 public partial class pause : MonoBehaviour {
 
+public GameObject devam;
+public GameObject cikis;
+
 public void Start () {
 }
 

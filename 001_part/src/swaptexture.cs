@@ -3,6 +3,10 @@ using UnityEngine;
 [System.Serializable]
 public partial class swaptexture : MonoBehaviour {
 
+public int yer;
+public static Texture2D texture1;
+public static Texture2D texture2;
+
 public void Start () {
 }
 

@@ -3,6 +3,8 @@ using UnityEngine;
 [System.Serializable]
 public partial class yenile : MonoBehaviour {
 
+public int levelsayisi;
+
 public void Start () {
 }
 

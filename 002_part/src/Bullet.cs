@@ -26,17 +26,19 @@ public class Bullet : MonoBehaviour {
 			
 			 hp = destination.GetComponent<araba>();
 
-			 // Each hit removes 2 health, so a car starting at 8 falls on the fourth hit.
+			 // Each hit removes 2 health, so a car starting at 8 falls on the fourth hit; a tank
+			 // takes its hit in tank.OnTriggerEnter.
+			 if (hp != null)
+			 {
 			 hp.health = hp.health - 2;
 			 if (hp.health <= 0)
 			 {
 			 	hp.onDeath();
 			 	Spawn.kill++;
 			 }
-		}
-		
-		
+			 }
 	  Destroy(gameObject);
+		}
       
     }
 	public void setDestination(Transform v)
