@@ -77,12 +77,10 @@ public static class Engine {
 
 	public static void Press(GameObject target) { target.SendMessage("OnMouseDown"); }
 
-	// GUI input events come before the OnMouse messages, as in the engine.
+	// The OnMouse messages come before OnGUI's input events, as in the engine.
 	public static void Release(GameObject target, Vector2 guiPoint) {
-		Input.mouseUp = true;
-		Gui(EventType.MouseUp, guiPoint);
 		target.SendMessage("OnMouseUp");
-		Input.mouseUp = false;
+		Gui(EventType.MouseUp, guiPoint);
 	}
 
 	// Empties the scene and puts the engine's state back, so each test starts afresh.

@@ -245,8 +245,6 @@ public static class Application {
 public static class Input {
 	public static Touch[] touches = new Touch[0];
 	public static int touchCount { get { return touches.Length; } }
-	internal static bool mouseUp;
-	public static bool GetMouseButtonUp(int button) { return button == 0 && mouseUp; }
 }
 public class Event {
 	public static Event current = new Event();

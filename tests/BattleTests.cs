@@ -39,6 +39,11 @@ public class BattleTests : GameTest {
 		Assert.Equal(0, Spawn.wawe);
 		Spawn.kill = 10;
 		Engine.Frame(0.5f);
+		Assert.Equal(0, Spawn.wawe);
+		foreach (araba car in Object.FindObjectsOfType(typeof(araba))) Object.Destroy(car.gameObject);
+		Object.Destroy(GameObject.Find("tank0"));
+		Engine.Frame(0.5f);
+		Engine.Frame(0.5f);
 		Assert.Equal(1, Spawn.wawe);
 		Assert.Equal(0, Spawn.kill);
 	}
@@ -66,13 +71,14 @@ public class BattleTests : GameTest {
 	public void TowerShootsACarUntilItDiesAndPays() {
 		Tower tower = TowerAt(0);
 		araba car = Enemy<araba>(Make("car", 5));
-		Player.gold = 0;
+		Player.gold = Spawn.kill = 0;
 		Run(1);
 		Assert.Equal(6, car.health);
 		Assert.Equal(1, tower.audio.plays);
 		Run(7);
 		Assert.True(car == null);
 		Assert.Equal(10, Player.gold);
+		Assert.Equal(1, Spawn.kill);
 		Assert.Empty(Object.FindObjectsOfType(typeof(Bullet)));
 	}
 
@@ -80,6 +86,8 @@ public class BattleTests : GameTest {
 	public void TowerShootingATankLowersItsHealthByOneABullet() {
 		TowerAt(0);
 		tank target = Enemy<tank>(Make("tank", 5));
+		while (target.health == 12) Engine.Frame(0.02f);
+		Assert.Empty(Object.FindObjectsOfType(typeof(Bullet)));
 		Run(3);
 		Assert.Equal(10, target.health);
 		Assert.Empty(Engine.errors);

@@ -32,6 +32,7 @@ public class BuildTests : GameTest {
 		PressAndRelease(slot, 100, 500);
 		Assert.Equal(10, Player.gold);
 		Assert.False(slot.activeSelf);
+		Assert.Equal(new Vector3(100, 100, 0), ((Tower)Object.FindObjectsOfType(typeof(Tower))[0]).transform.position);
 	}
 
 	[Fact]

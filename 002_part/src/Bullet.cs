@@ -28,13 +28,13 @@ public class Bullet : MonoBehaviour {
 
 			 // Each hit removes 2 health, so a car starting at 8 falls on the fourth hit; a tank
 			 // takes its hit in tank.OnTriggerEnter.
-			 if (hp != null)
+			 if (hp != null && hp.health > 0)
 			 {
 			 hp.health = hp.health - 2;
+			 // onDeath counts the kill.
 			 if (hp.health <= 0)
 			 {
 			 	hp.onDeath();
-			 	Spawn.kill++;
 			 }
 			 }
 	  Destroy(gameObject);

@@ -36,11 +36,12 @@ public int bolum;
 		// two waves.
 		if (deger == 0)
 		{
-		dusmanaraba = GameObject.Find(dusman1);
-		dusmantank = GameObject.Find(dusman2);
+		// Spawned enemies are renamed araba0.., tank0.., so the live ones are found by type.
+		araba[] dusmanarabalar = (araba[])FindObjectsOfType(typeof(araba));
+		tank[] dusmantanklar = (tank[])FindObjectsOfType(typeof(tank));
 		if (kill >= toplamdusman)
-			if (dusmanaraba == null)
-				if (dusmantank == null)
+			if (dusmanarabalar.Length == 0)
+				if (dusmantanklar.Length == 0)
 				{	
 				wawe = wawe + 1;
 				i = 0 ;

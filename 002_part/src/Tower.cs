@@ -125,7 +125,7 @@ public class Tower : MonoBehaviour {
 			}
 						if (target != null)
 							if (target1 != null)
-								if (Vector3.Distance(transform.position, target.transform.position) >= Vector3.Distance(transform.position, target1.transform.position))
+								if (Vector3.Distance(transform.position, target.transform.position) > Vector3.Distance(transform.position, target1.transform.position))
 									if (Vector3.Distance(transform.position, target1.transform.position) <= range)
 			{
 						transform.LookAt(target1.transform);

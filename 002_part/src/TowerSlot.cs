@@ -32,10 +32,13 @@ public class TowerSlot : MonoBehaviour {
 			if (Event.current.type == EventType.MouseUp && boxRect.Contains(Event.current.mousePosition) && Player.gold >= towerPrefab.buildPrice)
 			{
 				Player.gold -= towerPrefab.buildPrice;
-				
+				Instantiate(towerPrefab, transform.position, Quaternion.identity);
 				gameObject.SetActive(false);
 				
 			}
+			// The engine sends OnMouseUp before this release event, so the box closes here.
+			if (Event.current.type == EventType.MouseUp)
+				gui = false;
 		}	
 	}
 		
@@ -47,7 +50,6 @@ public class TowerSlot : MonoBehaviour {
 	
 	public void OnMouseUp()
 	{
-		gui = false;
 	}
 	
 }

@@ -29,6 +29,15 @@ public class kuledik : MonoBehaviour {
 				yeral.guiolustur = 0;
 				
 			}
+			// On release this object and the one named solidertex are removed. The engine
+			// sends OnMouseUp before this release event and destroys before OnGUI, so it is done here.
+			if (Event.current.type == EventType.MouseUp)
+			{
+				Destroy(gameObject);
+				solider = GameObject.Find(solidertex);
+				Destroy(solider);
+				gui = false;
+			}
 		}	
 	}
 		
@@ -39,15 +48,6 @@ public class kuledik : MonoBehaviour {
 	
 	public void OnMouseUp()
 	{
-		
-		// On left-button release this object and the one named solidertex are removed.
-		if (Input.GetMouseButtonUp(0))
-		{
-			Destroy(gameObject);
-			solider = GameObject.Find(solidertex);
-			Destroy(solider);
-			gui = false;
-		}
 	}
 	
 }

@@ -17,8 +17,8 @@ public class tank : MonoBehaviour {
 	
 	
 	void OnTriggerEnter(Collider nesne) {
-		if(nesne.collider.name == "Bullet(Clone)"){
-		Destroy(nesne);
+		if(nesne.collider.name == "Bullet(Clone)" && health > 0){
+		Destroy(nesne.gameObject);
 		nesne.enabled = false;
 		health--;
 		// Each bullet removes one point, so 12 bullets kill a full-health tank.

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Same build box as TowerSlot, but a purchase also places towerPrefab at this slot's position.
+/// Same build box as TowerSlot: a purchase places towerPrefab at this slot's position.
 /// </summary>
 public class upgradetower : MonoBehaviour {
 
@@ -38,6 +38,9 @@ public class upgradetower : MonoBehaviour {
 				// Create a new tower and deselect this slot
 				
 			}
+			// The engine sends OnMouseUp before this release event, so the box closes here.
+			if (Event.current.type == EventType.MouseUp)
+				gui = false;
 		}	
 	}
 		
@@ -48,7 +51,6 @@ public class upgradetower : MonoBehaviour {
 	
 	public void OnMouseUp()
 	{
-		gui = false;
 	}
 	
 }
