@@ -86,7 +86,8 @@ public class BattleTests : GameTest {
 	public void TowerShootingATankLowersItsHealthByOneABullet() {
 		TowerAt(0);
 		tank target = Enemy<tank>(Make("tank", 5));
-		while (target.health == 12) Engine.Frame(0.02f);
+		Run(0.5f);
+		Assert.Equal(11, target.health);
 		Assert.Empty(Object.FindObjectsOfType(typeof(Bullet)));
 		Run(3);
 		Assert.Equal(10, target.health);
