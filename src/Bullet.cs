@@ -22,19 +22,19 @@ public class Bullet : MonoBehaviour {
 		// equality marks arrival.
 		if (transform.position.Equals(destination.transform.position))
 		{
-			araba hp;
+			araba car;
 			
-			 hp = destination.GetComponent<araba>();
+			 car = destination.GetComponent<araba>();
 
 			 // Each hit removes 2 health, so a car starting at 8 falls on the fourth hit; a tank
 			 // takes its hit in tank.OnTriggerEnter.
-			 if (hp != null && hp.health > 0)
+			 if (car != null && car.health > 0)
 			 {
-			 hp.health = hp.health - 2;
+			 car.health = car.health - 2;
 			 // onDeath counts the kill.
-			 if (hp.health <= 0)
+			 if (car.health <= 0)
 			 {
-			 	hp.onDeath();
+			 	car.onDeath();
 			 }
 			 }
 	  Destroy(gameObject);

@@ -17,13 +17,13 @@ public int bolum;
 	/// <summary>
 	/// Wave state is static so basla can reset it before a chapter, and it survives scene loads.
 	/// </summary>
-	static public int i;
+	static public int spawnedCars;
 	static public int wawe;
 	static public int say;
 	static public int arabasay;
 	static public int tanksay;
-	static public int deger;
-	static public int a;
+	static public int waveAdvanced;
+	static public int spawnedTanks;
 	static public int c;
 	static public int kill;
 	
@@ -32,9 +32,9 @@ public int bolum;
 		// Kills needed to clear the wave, e.g. wave 2 with spawnsayisi 1 needs 12.
 		int toplamdusman = (wawe + 10) * spawnsayisi;       
     
-		// deger stays 1 after a wave advances until an enemy spawns, so one clear cannot advance
-		// two waves.
-		if (deger == 0)
+		// waveAdvanced stays 1 after a wave advances until an enemy spawns, so one clear cannot
+		// advance two waves.
+		if (waveAdvanced == 0)
 		{
 		// Spawned enemies are renamed araba0.., tank0.., so the live ones are found by type.
 		araba[] dusmanarabalar = (araba[])FindObjectsOfType(typeof(araba));
@@ -44,9 +44,9 @@ public int bolum;
 				if (dusmantanklar.Length == 0)
 				{	
 				wawe = wawe + 1;
-				i = 0 ;
+				spawnedCars = 0 ;
 				say = 10 + wawe;
-				a = 0 ;
+				spawnedTanks = 0 ;
 				arabasay = 10;
 				tanksay = wawe;
 				kill = 0;
@@ -69,40 +69,41 @@ public int bolum;
 						Application.LoadLevel("chapterselect");
 						
 					}
-					deger = 1;
+					waveAdvanced = 1;
 				}
 		}
-       // Cars spawn while i runs from 0 to 10, eleven per wave; tanks while a runs from 0 to wawe.
-       if (i <= 10)
+       // Cars spawn while spawnedCars runs from 0 to 10, eleven per wave; tanks while spawnedTanks
+       // runs from 0 to wawe.
+       if (spawnedCars <= 10)
         {
             timeLeft -= Time.deltaTime;
             if (timeLeft <= 0)
             {
-                deger = 0;
+                waveAdvanced = 0;
                 GameObject gonder = (GameObject)Instantiate(araba, transform.position, Quaternion.identity);
-				gonder.name = "araba" + i;
-				NavMeshAgent herif = gonder.GetComponent<NavMeshAgent>();
-					herif.destination = destination.position;
+				gonder.name = "araba" + spawnedCars;
+				NavMeshAgent carAgent = gonder.GetComponent<NavMeshAgent>();
+					carAgent.destination = destination.position;
 				// Reset timer
 				timeLeft = interval;
-				i = i + 1;
+				spawnedCars = spawnedCars + 1;
 			}
         }
-	   if (a <= wawe)
+	   if (spawnedTanks <= wawe)
         {
             // Both branches drain one timer, so while both run it falls twice per frame: interval
             // 3 gives a spawn about every 1.5 seconds.
             timeLeft -= Time.deltaTime;
             if (timeLeft <= 0)
             {
-                deger = 0;
+                waveAdvanced = 0;
                 GameObject gonder1 = (GameObject)Instantiate(tank, transform.position, Quaternion.identity);
-				gonder1.name = "tank" + a;
-				NavMeshAgent askim = gonder1.GetComponent<NavMeshAgent>();
-					askim.destination = destination.position;
+				gonder1.name = "tank" + spawnedTanks;
+				NavMeshAgent tankAgent = gonder1.GetComponent<NavMeshAgent>();
+					tankAgent.destination = destination.position;
 				// Reset timer
 				timeLeft = interval ;
-				a = a + 1;
+				spawnedTanks = spawnedTanks + 1;
 			}
         }
 

@@ -19,7 +19,7 @@ public class Tower : MonoBehaviour {
 	/// Returns the nearest car, or null when none exist; on equal distance the one found first is
 	/// kept.
 	/// </summary>
-	araba findClosestTarget() {
+	araba findClosestCar() {
 		araba closestTarget = null;
 		Vector3 position = transform.position;
 		araba[] targets =  (araba[])FindObjectsOfType(typeof(araba));
@@ -41,9 +41,9 @@ public class Tower : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Same scan as findClosestTarget, for tanks.
+	/// Same scan as findClosestCar, for tanks.
 	/// </summary>
-	tank findClosestTarget1()
+	tank findClosestTank()
 	{
 		tank closestTarget = null;
 		Vector3 position = transform.position;
@@ -72,67 +72,67 @@ public class Tower : MonoBehaviour {
 		
 		if (timeLeft <= 0.0)
 		{
-			araba target = findClosestTarget();
-			tank target1 = findClosestTarget1();
+			araba closestCar = findClosestCar();
+			tank closestTank = findClosestTank();
 
 		
 
 			// Only cars present: fire at the nearest car if it is within range.
-			if (target != null)
-			if (target1 == null)
-			if (Vector3.Distance(transform.position, target.transform.position) <= range)
+			if (closestCar != null)
+			if (closestTank == null)
+			if (Vector3.Distance(transform.position, closestCar.transform.position) <= range)
 			{
 			
-			transform.LookAt(target.transform);
+			transform.LookAt(closestCar.transform);
 			
 			
 			GameObject instBullet = (GameObject)Instantiate(bulletPrefab.gameObject, transform.position, Quaternion.identity);
 			atessesi();
 			Bullet bulletComponent = instBullet.GetComponent<Bullet>();
 			
-			bulletComponent.setDestination(target.transform);
+			bulletComponent.setDestination(closestCar.transform);
 			
 			timeLeft = interval;
 		}
 
 
 			// Only tanks present: fire at the nearest tank if it is within range.
-			if (target == null)
-	 			if (target1 != null)
-					 if (Vector3.Distance(transform.position, target1.transform.position) <= range)
+			if (closestCar == null)
+	 			if (closestTank != null)
+					 if (Vector3.Distance(transform.position, closestTank.transform.position) <= range)
 					{
-						transform.LookAt(target1.transform);
+						transform.LookAt(closestTank.transform);
 						GameObject  instBullet1 = (GameObject)Instantiate(bulletPrefab.gameObject, transform.position, Quaternion.identity);
 						Bullet bulletComponent = instBullet1.GetComponent<Bullet>();
 						atessesi();
-						bulletComponent.setDestination(target1.transform);
+						bulletComponent.setDestination(closestTank.transform);
 						timeLeft = interval;
 				}
 
 			// Both present: only the nearer one is considered, since if it is out of range the
 			// other is too.
-			if (target != null)
-					if (target1 != null)
-						if (Vector3.Distance(transform.position, target.transform.position) <= Vector3.Distance(transform.position, target1.transform.position))
-								if (Vector3.Distance(transform.position, target.transform.position) <= range)
+			if (closestCar != null)
+					if (closestTank != null)
+						if (Vector3.Distance(transform.position, closestCar.transform.position) <= Vector3.Distance(transform.position, closestTank.transform.position))
+								if (Vector3.Distance(transform.position, closestCar.transform.position) <= range)
 			{
-						transform.LookAt(target.transform);
+						transform.LookAt(closestCar.transform);
 						GameObject instBullet2 = (GameObject)Instantiate(bulletPrefab.gameObject, transform.position, Quaternion.identity);
 						Bullet bulletComponent = instBullet2.GetComponent<Bullet>();
 						atessesi();
-						bulletComponent.setDestination(target.transform);
+						bulletComponent.setDestination(closestCar.transform);
 						timeLeft = interval;
 			}
-						if (target != null)
-							if (target1 != null)
-								if (Vector3.Distance(transform.position, target.transform.position) > Vector3.Distance(transform.position, target1.transform.position))
-									if (Vector3.Distance(transform.position, target1.transform.position) <= range)
+						if (closestCar != null)
+							if (closestTank != null)
+								if (Vector3.Distance(transform.position, closestCar.transform.position) > Vector3.Distance(transform.position, closestTank.transform.position))
+									if (Vector3.Distance(transform.position, closestTank.transform.position) <= range)
 			{
-						transform.LookAt(target1.transform);
+						transform.LookAt(closestTank.transform);
 						GameObject instBullet3 = (GameObject)Instantiate(bulletPrefab.gameObject, transform.position, Quaternion.identity);
 						Bullet bulletComponent = instBullet3.GetComponent<Bullet>();
 						atessesi();
-						bulletComponent.setDestination(target1.transform);
+						bulletComponent.setDestination(closestTank.transform);
 						timeLeft = interval;
 			}
 		}

@@ -35,10 +35,10 @@ void OnMouseDown ()
 		gui1 = true;
 		// Spawn's counters are static and outlive scene loads, so they are zeroed before a chapter
 		// is chosen.
-		Spawn.i = 0;
+		Spawn.spawnedCars = 0;
 		Spawn.wawe = 0;
 		Spawn.say =0;
-		Spawn.deger = 0;
+		Spawn.waveAdvanced = 0;
 		Application.LoadLevel("chapterselect");	
 	}	
 }

@@ -22,10 +22,10 @@ public class kuledik : MonoBehaviour {
 				Player.gold -= towerPrefab.buildPrice;
 				Instantiate(towerPrefab, screenPos, Quaternion.identity);
 				
-				GameObject soldie = GameObject.Find(yeral.kulename);
+				GameObject spot = GameObject.Find(yeral.kulename);
 				// Disabling the collider of the object named yeral.kulename stops that spot being
 				// clicked again.
-				soldie.collider.enabled = false;
+				spot.collider.enabled = false;
 				yeral.guiolustur = 0;
 				
 			}

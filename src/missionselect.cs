@@ -36,10 +36,10 @@ public class missionselect : MonoBehaviour
         // Turns on the full-screen loading box that OnGUI draws.
         gui1 = true;
         //GUI start
-        Spawn.i = 0;
+        Spawn.spawnedCars = 0;
         Spawn.wawe = 0;
         Spawn.say = 0;
-        Spawn.deger = 0;
+        Spawn.waveAdvanced = 0;
         Player.gold = 300;
         Castle.health = 10;
         Spawn.kill = 0;

@@ -22,10 +22,10 @@ public class missionselect1 : MonoBehaviour
     {
         // Statics persist across scenes, so this gives the same reset as the ad button; this one
         // always loads the scene named main.
-        Spawn.i = 0;
+        Spawn.spawnedCars = 0;
         Spawn.wawe = 0;
         Spawn.say = 0;
-        Spawn.deger = 0;
+        Spawn.waveAdvanced = 0;
         Player.gold = 300;
         Castle.health = 10;
         Spawn.kill = 0;

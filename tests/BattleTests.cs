@@ -12,7 +12,7 @@ public class BattleTests : GameTest {
 	}
 
 	static Spawn SpawnAt(float x, int waves) {
-		Spawn.i = Spawn.wawe = Spawn.say = Spawn.deger = Spawn.a = Spawn.kill = 0;
+		Spawn.spawnedCars = Spawn.wawe = Spawn.say = Spawn.waveAdvanced = Spawn.spawnedTanks = Spawn.kill = 0;
 		Spawn spawn = Make("spawn", x).AddComponent<Spawn>();
 		spawn.interval = 1;
 		spawn.wawesayisi = waves;

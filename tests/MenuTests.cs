@@ -6,10 +6,10 @@ public class MenuTests : GameTest {
 	public void StartShowsTheLoadingImageResetsWavesAndLoadsChapterSelect() {
 		GameObject start = Make("start");
 		start.AddComponent<basla>().load1 = new GameObject("load1", true).AddComponent<GUITexture>();
-		Spawn.i = Spawn.wawe = Spawn.say = Spawn.deger = 4;
+		Spawn.spawnedCars = Spawn.wawe = Spawn.say = Spawn.waveAdvanced = 4;
 		Engine.Press(start);
 		Assert.NotNull(GameObject.Find("load1(Clone)"));
-		Assert.Equal(0, Spawn.i + Spawn.wawe + Spawn.say + Spawn.deger);
+		Assert.Equal(0, Spawn.spawnedCars + Spawn.wawe + Spawn.say + Spawn.waveAdvanced);
 		Engine.Frame(0.02f);
 		Assert.Equal("chapterselect", Application.loadedLevelName);
 	}
