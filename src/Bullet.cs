@@ -20,11 +20,9 @@ public class Bullet : MonoBehaviour {
 
 		// MoveTowards returns the exact target position once the step covers the remaining gap, so
 		// equality marks arrival.
-		if (transform.position.Equals(destination.transform.position))
+		if (transform.position.Equals(destination.position))
 		{
-			araba car;
-			
-			 car = destination.GetComponent<araba>();
+			araba car = destination.GetComponent<araba>();
 
 			 // Each hit removes 2 health, so a car starting at 8 falls on the fourth hit; a tank
 			 // takes its hit in tank.OnTriggerEnter.

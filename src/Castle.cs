@@ -27,7 +27,7 @@ public class Castle : MonoBehaviour {
 				Bounds castleBounds = collider.bounds;
 				// Reach is the collider's wider horizontal side, e.g. a 4 by 6 footprint catches
 				// enemies within 6 units of the centre.
-				float castleSize = Mathf.Max(castleBounds.size.x, collider.bounds.size.z);
+				float castleSize = Mathf.Max(castleBounds.size.x, castleBounds.size.z);
 				if (Vector3.Distance(transform.position, arabalar[i].transform.position) <= castleSize)
 				{
 					// If so, decrement a health
@@ -50,7 +50,7 @@ public class Castle : MonoBehaviour {
 			{
 				// Use the bounds of collider around the castle
 				Bounds castleBounds = collider.bounds;
-				float castleSize = Mathf.Max(castleBounds.size.x, collider.bounds.size.z);
+				float castleSize = Mathf.Max(castleBounds.size.x, castleBounds.size.z);
 				if (Vector3.Distance(transform.position, tanklar[y].transform.position) <= castleSize)
 				{
 					// If so, decrement a health

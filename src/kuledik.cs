@@ -14,13 +14,12 @@ public class kuledik : MonoBehaviour {
 			
 		
 		// The tower is placed at the world point stored in yeral.kuledikmeyeri.
-		Vector3 screenPos = yeral.kuledikmeyeri;
 			
 			if (Event.current.type == EventType.MouseUp && Player.gold >= towerPrefab.buildPrice)
 			{
 
 				Player.gold -= towerPrefab.buildPrice;
-				Instantiate(towerPrefab, screenPos, Quaternion.identity);
+				Instantiate(towerPrefab, yeral.kuledikmeyeri, Quaternion.identity);
 				
 				GameObject spot = GameObject.Find(yeral.kulename);
 				// Disabling the collider of the object named yeral.kulename stops that spot being

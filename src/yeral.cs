@@ -18,13 +18,10 @@ public	static Vector3 kuledikmeyeri;
 	{
 				kulename2 = gameObject.name;
 				
-								GameObject NewGameObject;
 				// Find returns the first object with this name, which can be this spot itself.
-				NewGameObject = GameObject.Find(kulename2);
-				NewGameObject.renderer.material.mainTexture = texture1;
+				GameObject.Find(kulename2).renderer.material.mainTexture = texture1;
 				
 				
-				kulename2 = gameObject.name;
 				// The picked spot's position and name are kept in statics for the soldier and
 				// turret menus spawned next.
 				kuledikmeyeri = transform.position;
